@@ -758,6 +758,7 @@ namespace ObFontGen
             this.reloadSettingsFromStartupToolStripMenuItem.Image = global::ObFontGen.Properties.Resources.history16;
             resources.ApplyResources(this.reloadSettingsFromStartupToolStripMenuItem, "reloadSettingsFromStartupToolStripMenuItem");
             this.reloadSettingsFromStartupToolStripMenuItem.Name = "reloadSettingsFromStartupToolStripMenuItem";
+            this.reloadSettingsFromStartupToolStripMenuItem.Click += new System.EventHandler(this.reloadSettingsFromStartupToolStripMenuItem_Click);
             // 
             // mnuResetSettings
             // 

@@ -1513,11 +1513,21 @@ namespace ObFontGen
         {
             try
             {
-                Settings.Default.Reset();
+                // Reset() under Mono saves the current values before it reloads them, so the
+                // live settings' section is removed and reloaded instead: that gives the defaults.
+                IniSettings.INIFileInterop.INIWrapper.WriteINISection(IniProvider.IniFileName, "System", null);
+                Settings.Default.Reload();
+                ReinitSettings();
             }
             catch
             {
             }
+        }
+
+        private void reloadSettingsFromStartupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Settings.Default.Reload();
+            ReinitSettings();
         }
 
         private void disableThemesToolStripMenuItem_CheckedChanged(object sender, EventArgs e)

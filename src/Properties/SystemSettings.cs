@@ -12,6 +12,13 @@ namespace ObFontGen.Properties {
         /// </summary>
         private static SystemSettings defaultInstance = ((SystemSettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new SystemSettings())));
         
+        /// <summary>
+        /// Kept in a section of its own, so that saving it leaves Settings.Default's "System" section alone.
+        /// </summary>
+        public SystemSettings() {
+            this.Context["Section"] = "AppSettings";
+        }
+        
         public static SystemSettings Default {
             get {
                 return defaultInstance;

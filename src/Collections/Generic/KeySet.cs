@@ -55,7 +55,7 @@ namespace ObFontGen.Collections.Generic
 					return _Parent._TKeyComparer.Compare(ix, iy);
 				}
 				// Reached only if the key member is neither a field nor a property.
-				return Comparer.Default.Compare(x,y);
+				return System.Collections.Comparer.Default.Compare(x,y);
 			}
 
 			/// <summary>
@@ -94,7 +94,7 @@ namespace ObFontGen.Collections.Generic
 						return _Parent._TKeyComparer.Compare(ix, (TKey)y);
 					}
 				}
-				return Comparer.Default.Compare(x, y);
+				return System.Collections.Comparer.Default.Compare(x, y);
 			}
 			#endregion
 		}

@@ -1,0 +1,64 @@
+namespace ObFontGen
+{
+	using System;
+	using System.Collections;
+	using System.Configuration;
+	using System.Windows.Forms;
+	using IniSettings;
+	using IniSettings.INIFileInterop;
+	using ObFontGen.Collections.Generic;
+	using ObFontGen.Properties;
+
+	internal static class Program
+	{
+		/// <summary>
+		/// The presets by name: "System" holds the live settings, the others one INI section each.
+		/// </summary>
+		public static KeySet<string, ObSetting> SettingsMap = new KeySet<string, ObSetting>("Name");
+
+		[STAThread]
+		static void Main()
+		{
+			if (!SystemSettings.Default.DisableWindowThemes)
+			{
+				Application.EnableVisualStyles();
+			}
+
+			LoadSettingsMap();
+
+			Application.Run(new MainFrame());
+
+			if (SystemSettings.Default.SaveUserSettings)
+			{
+				Settings.Default.Save();
+			}
+			SystemSettings.Default.Save();
+		}
+
+		/// <summary>
+		/// Fills SettingsMap with the live settings and one preset per section of the INI file.
+		/// </summary>
+		internal static void LoadSettingsMap()
+		{
+			Settings d = Settings.Default;
+			SettingsMap.Add(new ObSetting("System", d));
+			foreach (string section in INIWrapper.GetINISectionNames(IniProvider.IniFileName))
+			{
+				if (section == "System" || section == "AppSettings" || SettingsMap.ContainsKey(section))
+				{
+					continue;
+				}
+				SettingsContext q = new SettingsContext();
+				foreach (DictionaryEntry m in d.Context)
+				{
+					q[m.Key] = m.Value;
+				}
+				q["Section"] = section;
+				Settings k = new Settings();
+				k.Initialize(q, (SettingsPropertyCollection)d.Properties.Clone(), d.Providers);
+				k.Context["Section"] = section;
+				SettingsMap.Add(new ObSetting(section, k));
+			}
+		}
+	}
+}
