@@ -13,6 +13,7 @@ namespace ObFontGen
             {
                 components.Dispose();
             }
+            Settings.Default.PropertyChanged -= Settings_PropertyChanged;
             base.Dispose(disposing);
         }
 

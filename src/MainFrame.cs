@@ -80,6 +80,13 @@ namespace ObFontGen
             string tempVersion = Settings.Default.ObVersion;
 
             InitializeComponent();
+            Settings.Default.PropertyChanged += new PropertyChangedEventHandler(Settings_PropertyChanged);
+            // Mono binds a control to its setting only once the control's handle exists, where
+            // .NET binds it here: the handles are made now, so the values set below are stored.
+            foreach (Control control in Controls)
+            {
+                control.Handle.ToString();
+            }
             UpdateProgBarWidth();
 
             progBar.Anchor = AnchorStyles.Left | AnchorStyles.Right;
@@ -171,6 +178,29 @@ namespace ObFontGen
         public char GetCharAtPosition(int pos)
         {
             return _theChars[pos];
+        }
+
+        /// <summary>
+        /// Mono's bindings do not follow their data source's PropertyChanged, as they do under
+        /// .NET: the controls bound to the changed setting read it again.
+        /// </summary>
+        private void Settings_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            ReadBindings(this, e.PropertyName);
+        }
+
+        internal static void ReadBindings(Control parent, string settingName)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                foreach (Binding b in c.DataBindings)
+                {
+                    if (b.BindingMemberInfo.BindingField == settingName)
+                    {
+                        b.ReadValue();
+                    }
+                }
+            }
         }
 
         void _fieldSettings_VisibleChanged(object sender, EventArgs e)
@@ -885,7 +915,12 @@ namespace ObFontGen
                                 // Blur reads the sharp stamps from t1 and writes into t2. Only t2
                                 // is copied to the texture when blurring is on.
                                 Gauss.Blur(blurLevel, t1, t2);
-                                g.DrawImage(t2, curPos);
+                                // libgdiplus draws a bitmap that a Graphics has drawn on without
+                                // the pixels set since; a copy carries them.
+                                using (Bitmap blurred = (Bitmap)t2.Clone())
+                                {
+                                    g.DrawImage(blurred, curPos);
+                                }
                             }
                             else
                             {
@@ -1298,6 +1333,20 @@ namespace ObFontGen
 
             SaveFnt(fntFile);
             SaveTex(texFile, _obImage);
+        }
+
+        /// <summary>
+        /// Windows turns F1 into a help request (WM_HELP); Mono's X11 driver does not, so F1 asks
+        /// for help here.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.F1)
+            {
+                OnHelpRequested(new HelpEventArgs(MousePosition));
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void MainFrame_HelpRequested(object sender, HelpEventArgs hlpevent)

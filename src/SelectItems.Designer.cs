@@ -61,7 +61,7 @@ namespace ObFontGen
 			this.Name = "SelectItems";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Select the settings to render";
+			this.Text = "Render presets";
 			this.ResumeLayout(false);
 		}
 

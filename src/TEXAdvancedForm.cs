@@ -31,6 +31,9 @@ namespace ObFontGen
 
 		private static void BindList<T>(ComboBox cbo, string settingName)
 		{
+			// A context of its own fills the list now, so that selecting its first item cannot
+			// overwrite the setting once the binding below is live.
+			cbo.BindingContext = new BindingContext();
 			cbo.DropDownStyle = ComboBoxStyle.DropDownList;
 			cbo.DisplayMember = "Description";
 			cbo.ValueMember = "Value";
@@ -39,11 +42,12 @@ namespace ObFontGen
 		}
 
 		/// <summary>
-		/// A change of one of these settings, made here while the window is shown, renders the
-		/// texture again.
+		/// The controls follow the settings, and a change of one of these settings, made here
+		/// while the window is shown, renders the texture again.
 		/// </summary>
 		private void Settings_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
+			MainFrame.ReadBindings(this, e.PropertyName);
 			if (_frame != null && Visible && e.PropertyName.StartsWith("TEX"))
 			{
 				_frame.MakeDirtyAndUpdate(true);
