@@ -38,6 +38,11 @@ namespace ObFontGen.Tests
         /// </summary>
         public static MainFrame NewFrame()
         {
+            // Owned tool windows outlive a disposed frame under Mono.
+            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+            {
+                form.Dispose();
+            }
             File.Delete(IniFile);
             Settings.Default.Reload();
             SystemSettings.Default.Reload();
@@ -73,6 +78,26 @@ namespace ObFontGen.Tests
         public static object Call(object owner, string method, params object[] args)
         {
             return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Makes a preset of the current settings as typing its name into the presets box and
+        /// leaving it does, then gives it the font size.
+        /// </summary>
+        public static void NewPreset(MainFrame frame, string name, string fontSize)
+        {
+            Control<ComboBox>(frame, "cboSettings").Text = name;
+            Raise(frame, "cboSettings_Leave");
+            Control<ComboBox>(frame, "cboFontSize").Text = fontSize;
+            Raise(frame, "cboFontSize_TextUpdate");
+        }
+
+        /// <summary>
+        /// Runs an event handler of the owner as its control would.
+        /// </summary>
+        public static void Raise(object owner, string handler)
+        {
+            Call(owner, handler, owner, EventArgs.Empty);
         }
 
         public static Bitmap Texture(MainFrame frame)
