@@ -52,6 +52,7 @@ namespace ObFontGen
 			// 
 			this.numLeft.Location = new System.Drawing.Point(82, 12);
 			this.numLeft.Maximum = new decimal(new int[] { 4096, 0, 0, 0 });
+			this.numLeft.Minimum = new decimal(new int[] { 4096, 0, 0, -2147483648 });
 			this.numLeft.Name = "numLeft";
 			this.numLeft.Size = new System.Drawing.Size(60, 20);
 			this.numLeft.TabIndex = 0;
@@ -68,6 +69,7 @@ namespace ObFontGen
 			// 
 			this.numTop.Location = new System.Drawing.Point(220, 12);
 			this.numTop.Maximum = new decimal(new int[] { 4096, 0, 0, 0 });
+			this.numTop.Minimum = new decimal(new int[] { 4096, 0, 0, -2147483648 });
 			this.numTop.Name = "numTop";
 			this.numTop.Size = new System.Drawing.Size(60, 20);
 			this.numTop.TabIndex = 1;
