@@ -71,9 +71,7 @@ namespace ObFontGen.Tests
         {
             using (MainFrame frame = Harness.NewFrame())
             {
-                ComboBox size = Harness.Control<ComboBox>(frame, "cboFontSize");
-                size.Text = "20";
-                Harness.Raise(frame, "cboFontSize_TextUpdate");
+                Harness.TypeFontSize(frame, "20");
 
                 Assert.Equal(20f, frame.MyFont.SizeInPoints);
                 Assert.Equal(20f, frame.ObFont.FntHeight);

@@ -88,6 +88,14 @@ namespace ObFontGen.Tests
         {
             Control<ComboBox>(frame, "cboSettings").Text = name;
             Raise(frame, "cboSettings_Leave");
+            TypeFontSize(frame, fontSize);
+        }
+
+        /// <summary>
+        /// Types a font size into its box, as a user does.
+        /// </summary>
+        public static void TypeFontSize(MainFrame frame, string fontSize)
+        {
             Control<ComboBox>(frame, "cboFontSize").Text = fontSize;
             Raise(frame, "cboFontSize_TextUpdate");
         }

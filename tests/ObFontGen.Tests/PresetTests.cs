@@ -83,11 +83,9 @@ namespace ObFontGen.Tests
             using (MainFrame frame = Harness.NewFrame())
             {
                 ComboBox size = Harness.Control<ComboBox>(frame, "cboFontSize");
-                size.Text = "24";
-                Harness.Raise(frame, "cboFontSize_TextUpdate");
+                Harness.TypeFontSize(frame, "24");
                 Settings.Default.Save();
-                size.Text = "12";
-                Harness.Raise(frame, "cboFontSize_TextUpdate");
+                Harness.TypeFontSize(frame, "12");
 
                 Harness.Raise(frame, "reloadSettingsFromStartupToolStripMenuItem_Click");
                 Assert.Equal("24", size.Text);
