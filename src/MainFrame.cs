@@ -221,6 +221,9 @@ namespace ObFontGen
         {
             bool hold = _holdUpdates;
             _holdUpdates = true;
+            // Reloading re-reads every bound control; held, their change handlers leave the
+            // reloaded values alone until InitializeSettings applies them together.
+            Settings.Default.Reload();
             InitializeSettings();
             _holdUpdates = hold;
             DoUpdate();
@@ -1565,7 +1568,6 @@ namespace ObFontGen
                 // Reset() under Mono saves the current values before it reloads them, so the
                 // live settings' section is removed and reloaded instead: that gives the defaults.
                 IniSettings.INIFileInterop.INIWrapper.WriteINISection(IniProvider.IniFileName, "System", null);
-                Settings.Default.Reload();
                 ReinitSettings();
             }
             catch
@@ -1575,7 +1577,6 @@ namespace ObFontGen
 
         private void reloadSettingsFromStartupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Settings.Default.Reload();
             ReinitSettings();
         }
 
@@ -1740,9 +1741,13 @@ namespace ObFontGen
             // Selecting "System" runs the selection handler, which stores the current values into
             // the preset being deleted before it is removed.
             cboSettings.SelectedIndex = cboSettings.FindStringExact("System");
-            cboSettings.Text = "System";
 
+            // Under Mono, removing a preset listed before "System" selects the removed preset by
+            // its old index before the list is refreshed; that is no choice, so it is not handled.
+            cboSettings.SelectedIndexChanged -= cboSettings_SelectedIndexChanged;
             Program.SettingsMap.Remove(remSection);
+            cboSettings.SelectedIndexChanged += cboSettings_SelectedIndexChanged;
+            cboSettings.Text = "System";
 
             string fn = IniProvider.IniFileName;
             // Passing null as the section data removes the whole section from the INI file, so the

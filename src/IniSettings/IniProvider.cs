@@ -147,9 +147,9 @@ namespace IniSettings
             Dictionary<string, string> spcMap = new Dictionary<string, string>();
             foreach (string setting in iniFile)
             {
-                string[] split = setting.Split('=');
-                // A line without '=' maps to an empty value, and when a name appears twice, the
-                // later line wins.
+                // Only the first '=' splits, so a value may hold '=' itself. A line without '='
+                // maps to an empty value, and when a name appears twice, the later line wins.
+                string[] split = setting.Split(new char[] { '=' }, 2);
                 spcMap[split[0].Trim()] = split.Length > 1 ? split[1].Trim() : string.Empty;
             }
 

@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using IniSettings.INIFileInterop;
@@ -15,12 +16,14 @@ namespace ObFontGen.Tests
             using (MainFrame frame = Harness.NewFrame())
             {
                 Harness.NewPreset(frame, "P", "20");
+                frame.MyFont = new Font("DejaVu Serif", 20f, FontStyle.Bold);
                 Harness.Control<CheckBox>(frame, "chkOutline").Checked = true;
                 Harness.Raise(frame, "btnSaveSettings_Click");
 
                 Settings read = new Settings();
                 read.Context["Section"] = "P";
                 Assert.Equal("20", read.FontSize);
+                Assert.Equal(frame.MyFont, read.Font);
                 Assert.True(read.OutlineEnabled);
                 Assert.Equal(2m, read.OutlineRadius);
 
@@ -29,7 +32,7 @@ namespace ObFontGen.Tests
                 Assert.Contains("OutlineEnabled=True", entries);
                 foreach (string entry in entries)
                 {
-                    string[] pair = entry.Split('=');
+                    string[] pair = entry.Split(new char[] { '=' }, 2);
                     SettingsProperty property = Settings.Default.Properties[pair[0]];
                     Assert.NotEqual(property.DefaultValue, pair[1]);
                 }
@@ -74,6 +77,18 @@ namespace ObFontGen.Tests
 
                 Harness.Raise(frame, "btnDelete_Click");
                 Assert.True(presets.FindStringExact("System") >= 0);
+
+                Harness.NewPreset(frame, "Big", "24");
+                Harness.Raise(frame, "btnSaveSettings_Click");
+                Harness.NewPreset(frame, "Small", "12");
+                Harness.Raise(frame, "btnSaveSettings_Click");
+                presets.SelectedIndex = presets.FindStringExact("Big");
+                Harness.Raise(frame, "btnDelete_Click");
+                Assert.Equal("System", presets.Text);
+                Assert.Equal(-1, presets.FindStringExact("Big"));
+                Assert.False(Program.SettingsMap.ContainsKey("Big"));
+                Assert.Equal("24", Settings.Default.FontSize);
+                Assert.DoesNotContain("Big", INIWrapper.GetINISectionNames(Harness.IniFile));
             }
         }
 
@@ -83,18 +98,28 @@ namespace ObFontGen.Tests
             using (MainFrame frame = Harness.NewFrame())
             {
                 ComboBox size = Harness.Control<ComboBox>(frame, "cboFontSize");
-                Harness.TypeFontSize(frame, "24");
+                ComboBox version = Harness.Control<ComboBox>(frame, "cboVersion");
+                NumericUpDown yPos = Harness.Control<NumericUpDown>(frame, "numYpos");
+                Font saved = frame.MyFont = new Font("DejaVu Serif", 20f, FontStyle.Bold);
+                Assert.Equal(32m, yPos.Value);
                 Settings.Default.Save();
-                Harness.TypeFontSize(frame, "12");
+                version.SelectedValue = MainFrame.Version.Oblivion_1_1_425;
+                frame.MyFont = new Font("DejaVu Sans", 12f);
 
                 Harness.Raise(frame, "reloadSettingsFromStartupToolStripMenuItem_Click");
-                Assert.Equal("24", size.Text);
-                Assert.Equal(24f, frame.ObFont.FntHeight);
+                Assert.Equal("20", size.Text);
+                Assert.Equal(saved, frame.MyFont);
+                Assert.Equal(32m, yPos.Value);
+                Assert.Equal(32m, Settings.Default.FntYPosPct);
+                Assert.Equal(20f, frame.ObFont.FntHeight);
 
+                version.SelectedValue = MainFrame.Version.Oblivion_1_1_425;
                 Harness.Control<CheckBox>(frame, "chkOutline").Checked = true;
                 Harness.Raise(frame, "mnuResetSettings_Click");
                 Assert.Equal("16", Settings.Default.FontSize);
                 Assert.Equal("16", size.Text);
+                Assert.Equal(new Font(new Settings().Font.FontFamily, 16f), frame.MyFont);
+                Assert.Equal(38m, yPos.Value);
                 Assert.False(Harness.Control<CheckBox>(frame, "chkOutline").Checked);
                 Assert.Equal(16f, frame.ObFont.FntHeight);
                 Assert.Empty(INIWrapper.GetINISection(Harness.IniFile, "System"));
