@@ -49,10 +49,10 @@ namespace ObFontGen
 		/// <summary>
 		/// Convert CMYK to ARGB
 		/// </summary>
-		/// <returns>Color</returns>
+		/// <returns>Color, always opaque: CMYK holds no alpha</returns>
 		public static System.Drawing.Color CMYKtoARGB(float C, float M, float Y, float K)
 		{
-			int a = (int)(K * (float)(255));
+			int a = 255;
 			int r = (int)Math.Round((1f - (C * (1f - K) + K)) * 255f);
 			int g = (int)Math.Round((1f - (M * (1f - K) + K)) * 255f);
 			int b = (int)Math.Round((1f - (Y * (1f - K) + K)) * 255f);

@@ -95,9 +95,10 @@ namespace ObFontGen
             mnuSaveSettings.Checked = SystemSettings.Default.SaveUserSettings;
             disableThemesAtStartupToolStripMenuItem.Checked = SystemSettings.Default.DisableWindowThemes;
 
-            // Both spinners are capped at NumChars (256). The Position setter still rejects 256,
-            // so character indexes stay within 0 to 255.
-            numPos.Maximum = numDropAlpha.Maximum = NumChars;
+            // The position spinner is capped at NumChars (256). The Position setter still rejects
+            // 256, so character indexes stay within 0 to 255. An alpha stops at 255.
+            numPos.Maximum = NumChars;
+            numDropAlpha.Maximum = byte.MaxValue;
 
             _fieldSettings = new FieldSettings();
             _texAdvanced = new TEXAdvancedForm();
@@ -118,9 +119,9 @@ namespace ObFontGen
             
             _defaultDir = string.Empty;
             // The Oblivion key is tried first and the Morrowind key second. Whichever is found,
-            // the executable version is read from Oblivion.exe under its install path. If neither
-            // key exists, _obVersion keeps 1.0.228 and the output folder falls back to the current
-            // directory.
+            // the executable version is read from Oblivion.exe under its install path, where that
+            // file exists. If neither key exists, _obVersion keeps 1.0.228 and the output folder
+            // falls back to the current directory.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Bethesda Softworks\Oblivion", false);
             if (rk == null)
             {
@@ -132,7 +133,7 @@ namespace ObFontGen
                 if (o != null)
                 {
                     string exeName = Path.Combine(o.ToString(), "Oblivion.exe");
-                    FileVersionInfo obFv = FileVersionInfo.GetVersionInfo(exeName);
+                    FileVersionInfo obFv = File.Exists(exeName) ? FileVersionInfo.GetVersionInfo(exeName) : null;
                     if (obFv != null)
                     {
                         _obVersion = new System.Version(obFv.FileVersion);
@@ -140,6 +141,7 @@ namespace ObFontGen
 
                     _defaultDir = Path.Combine(o.ToString(), "Data" + Path.DirectorySeparatorChar + "Fonts");
                 }
+                rk.Close();
             }
             if (_defaultDir.Length == 0)
             {
@@ -238,9 +240,8 @@ namespace ObFontGen
                 string ver = Settings.Default.ObVersion.ToString();
                 if (ver.Length == 0)
                 {
-                    // The parts are compared one by one. A build is only treated as 1.1.425 or
-                    // later when major, minor and build each reach those numbers.
-                    if (_obVersion.Major >= 1 && _obVersion.Minor >= 1 && _obVersion.Build >= 425)
+                    // The whole version is compared, so 1.2.416 and 2.0 count as 1.1.425 or later.
+                    if (_obVersion >= new System.Version(1, 1, 425))
                     {
                         cboVersion.SelectedValue = MainFrame.Version.Oblivion_1_1_425;
                     }
@@ -608,9 +609,11 @@ namespace ObFontGen
             int posY1 = (int)Math.Round((double)(_obFont.FntChars[pos].TopLeftY * _obFont.TexHeight));
             int posY2 = (int)Math.Round((double)(_obFont.FntChars[pos].BottomLeftY * _obFont.TexHeight));
 
-            for (int x = posX1; x <= posX2; x++)
+            // Head and foot space and a glyph on the texture edge reach past the bitmap: the box is
+            // marked as far as the bitmap goes.
+            for (int x = Math.Max(posX1, 0); x <= Math.Min(posX2, b.Width - 1); x++)
             {
-                for (int y = posY1; y <= posY2; y++)
+                for (int y = Math.Max(posY1, 0); y <= Math.Min(posY2, b.Height - 1); y++)
                 {
                     Color c = b.GetPixel(x,y);
                     // Every pixel in the character's box is tinted with red at full value, green
@@ -622,7 +625,12 @@ namespace ObFontGen
                 }
             }
 
+            Image shown = imgTex.Image;
             imgTex.Image = b;
+            if (shown != null)
+            {
+                shown.Dispose();
+            }
         }
         #endregion
 
@@ -765,6 +773,7 @@ namespace ObFontGen
                     // 10%, ceiling 209, then 20.9, which truncates to 20, giving 200.
                     int newSide = (int)(Math.Ceiling(side) / 10) * 10;
 
+                    tb.Dispose();
                     return new Size(newSide, newSide);
                 }
             }
@@ -802,7 +811,8 @@ namespace ObFontGen
                 {
                     return;
                 }
-                if (float.Parse(cboImageSize.Text) < 10)
+                // A size that is not a whole number throws here, before anything is replaced.
+                if (int.Parse(cboImageSize.Text) < 10)
                 {
                     return;
                 }
@@ -946,6 +956,11 @@ namespace ObFontGen
                             }
                             g.DrawString(v, f, shdwBrush, curPos.X + offset, curPos.Y + offset);
                             g.DrawString(v, f, foreBrush, curPos.X, curPos.Y);
+                            // The stored box and the advance take in the shadow, as GuessImageSize
+                            // packs it.
+                            rect2.Width += offset;
+                            rect2.Height += offset;
+                            s.Width += offset;
                         }
                         else
                         {
@@ -978,6 +993,10 @@ namespace ObFontGen
                 }
                 // _obFont was already replaced at the start of this method. It is assigned again
                 // together with the image so the two are always replaced as a pair.
+                if (_obImage != null)
+                {
+                    _obImage.Dispose();
+                }
                 _obImage = b;
                 _obFont = obFont;
                 UpdateFNTValues();
@@ -1261,10 +1280,10 @@ namespace ObFontGen
             _noText = true;
             try
             {
-                // The typed character is converted to its code and used as the slot index. The box
-                // was cleared first, and _noText stops SetPosition from putting a character back
-                // while this runs.
-                Position = (int)(decimal)(e.KeyChar);
+                // The typed character is looked up in the code-page decoded slots; one not there
+                // gives -1, which the setter ignores. The box was cleared first, and _noText stops
+                // SetPosition from putting a character back while this runs.
+                Position = _theChars.IndexOf(e.KeyChar);
             }
             catch
             {
@@ -1311,8 +1330,9 @@ namespace ObFontGen
                 SaveFnt(fntFile);
                 SaveTex(texFile, _obImage);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1464,6 +1484,8 @@ namespace ObFontGen
         {
             IsDirty = true;
             UpdateName();
+            Size s = GuessImageSize();
+            cboImageSize.Text = s.Height.ToString();
             DoAutoUpdate();
         }
 
@@ -1701,13 +1723,15 @@ namespace ObFontGen
                 _holdUpdates = true;
                 string currentSetting =  cboSettings.Text;
                 // This branch cannot be reached with equal texts because of the return above, so
-                // leaving the combo box always loads the typed preset.
+                // leaving the combo box always loads the typed preset, once the settings being
+                // left are stored into their preset.
                 if (currentSetting == _lastSettingText)
                 {
                     this.CopyDefaultToSection(_lastSettingText, false);
                 }
                 else
                 {
+                    this.CopyDefaultToSection(_lastSettingText, false);
                     this.CopySectionToDefault(currentSetting);
                 }
 
@@ -1904,7 +1928,7 @@ namespace ObFontGen
         {
             if (txtChar.Text.Length > 0)
             {
-                Position = txtChar.Text[0];
+                Position = _theChars.IndexOf(txtChar.Text[0]);
             }
         }
 

@@ -66,8 +66,9 @@ namespace ObFontGen
                     outbmp.SetPixel(x, y, Color.FromArgb(a / sum, r / sum, g / sum, b / sum));
                 }
             }
-            // This pass also reads from bmp, not from outbmp, so it overwrites the horizontal
-            // result rather than stacking on it.
+            // This pass reads a copy of the horizontal result, so the two passes stack into a 2D
+            // blur.
+            Bitmap hbmp = (Bitmap)outbmp.Clone();
             for (int y = 1; y < height - 1; ++y)
             {
                 for (int x = 1; x < width - 1; ++x)
@@ -75,7 +76,7 @@ namespace ObFontGen
                     a = r = g = b = 0;
                     for (int index = 0; index < n; ++index)
                     {
-                        color = bmp.GetPixel(x, Math.Min(height - 1, Math.Max(0, y - m + index)));
+                        color = hbmp.GetPixel(x, Math.Min(height - 1, Math.Max(0, y - m + index)));
                         a += color.A * factors[index];
                         r += color.R * factors[index];
                         g += color.G * factors[index];
@@ -84,6 +85,7 @@ namespace ObFontGen
                     outbmp.SetPixel(x, y, Color.FromArgb(a / sum, r / sum, g / sum, b / sum));
                 }
             }
+            hbmp.Dispose();
         }
     }
 

@@ -17,12 +17,17 @@ namespace ObFontGen.Tests
             return c.A == 255 && c.R == 0 && c.G == 0 && c.B == 0;
         }
 
-        [Fact]
-        public void EveryPrintableCharacterIsPackedOnTheTextureWithoutOverlap()
+        [Theory]
+        [InlineData(0)]
+        [InlineData(5)]
+        public void EveryPrintableCharacterIsPackedOnTheTextureWithoutOverlap(int shadow)
         {
             using (MainFrame frame = Harness.NewFrame())
             {
+                Size plain = frame.ObFont.FntChars['A'].BaseRect.Size;
+                Harness.Control<NumericUpDown>(frame, "numDropShdw").Value = shadow;
                 ObFont font = frame.ObFont;
+                Assert.Equal(plain + new Size(shadow, shadow), font.FntChars['A'].BaseRect.Size);
                 Rectangle texture = new Rectangle(0, 0, font.TexWidth, font.TexHeight);
                 int rows = 0;
                 for (int i = 0; i < ObFont.NumChars; i++)
@@ -104,6 +109,9 @@ namespace ObFontGen.Tests
                 Harness.Control<NumericUpDown>(frame, "numDropShdw").Value = 2;
                 Assert.Equal(0, countInA(IsBlack));
                 Assert.True(countInA(c => c.A == 128 && c.R == 0) > 10, "the shadow is drawn at its alpha");
+                NumericUpDown alpha = Harness.Control<NumericUpDown>(frame, "numDropAlpha");
+                alpha.Value = alpha.Maximum;
+                Assert.True(countInA(IsBlack) > 10, "the shadow is drawn opaque");
             }
         }
 
@@ -145,6 +153,14 @@ namespace ObFontGen.Tests
                 Harness.Control<NumericUpDown>(frame, "numPos").Value = 67;
                 Assert.Equal("C", Harness.Control<TextBox>(frame, "txtChar").Text);
                 Assert.Equal("67", Harness.Control<ToolStripStatusLabel>(frame, "staPos").Text);
+
+                Harness.Control<NumericUpDown>(frame, "numHeadSpc").Value = 2;
+                Harness.Control<TextBox>(frame, "txtChar").Text = "!";
+                Rectangle top = frame.ObFont.FntChars['!'].BaseRect;
+                Assert.Equal(0, top.Top);
+                shown = (Bitmap)Harness.Control<PictureBox>(frame, "imgTex").Image;
+                Assert.Equal(top.Width * top.Height, Harness.Count(shown, top, c => c.R == 255 && c.B == 0));
+                Assert.Equal("!", Harness.Control<ToolStripStatusLabel>(frame, "staChar").Text);
             }
         }
 
@@ -167,6 +183,12 @@ namespace ObFontGen.Tests
                 Assert.Equal(38m, ypos.Value);
                 version.SelectedValue = MainFrame.Version.Oblivion_1_1_425;
                 Assert.Equal(20m, ypos.Value);
+
+                typeof(MainFrame).GetField("_obVersion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(frame, new Version(1, 2, 416, 0));
+                version.SelectedValue = MainFrame.Version.Oblivion_1_0_228;
+                Properties.Settings.Default.ObVersion = "";
+                Harness.Call(frame, "InitializeSettings");
+                Assert.Equal(MainFrame.Version.Oblivion_1_1_425, version.SelectedValue);
             }
         }
 
@@ -224,6 +246,12 @@ namespace ObFontGen.Tests
                 Harness.Control<Button>(frame, "btnSave").PerformClick();
                 Assert.True(asked);
                 Assert.Equal("kept", File.ReadAllText(tex));
+
+                Harness.Control<TextBox>(frame, "txtFile").Text = Path.Combine(tex, "Test.fnt");
+                string told = null;
+                Harness.Answer("MessageBoxForm", box => { told = box.Text; box.Close(); });
+                Harness.Control<Button>(frame, "btnSave").PerformClick();
+                Assert.Equal("Save", told);
             }
         }
 

@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using ObFontGen.Collections.Generic;
 using Xunit;
 
@@ -18,6 +20,27 @@ namespace ObFontGen.Tests
                 Rectangle a = frame.ObFont.FntChars['A'].BaseRect;
                 Assert.True(a.Width > 0 && a.Height > 0);
                 Assert.True(Harness.Count(Harness.Texture(frame), a, Harness.IsWhite) > 0);
+            }
+        }
+
+        [Fact]
+        public void AnInstallWithoutTheGameExecutableStartsAndSavesIntoItsFontsFolder()
+        {
+            string installed = Harness.NewFolder();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Bethesda Softworks\Morrowind"))
+            {
+                key.SetValue("Installed Path", installed);
+            }
+            try
+            {
+                using (MainFrame frame = Harness.NewFrame())
+                {
+                    Assert.Equal(Path.Combine(installed, "Data", "Fonts"), Harness.Control<string>(frame, "_defaultDir"));
+                }
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKey(@"SOFTWARE\Bethesda Softworks\Morrowind");
             }
         }
 
