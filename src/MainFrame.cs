@@ -1482,11 +1482,8 @@ namespace ObFontGen
 
         private void numDropShdw_ValueChanged(object sender, EventArgs e)
         {
-            IsDirty = true;
             UpdateName();
-            Size s = GuessImageSize();
-            cboImageSize.Text = s.Height.ToString();
-            DoAutoUpdate();
+            MakeDirtyAndUpdate(true);
         }
 
         private void imgTex_DoubleClick(object sender, EventArgs e)
