@@ -164,7 +164,7 @@ namespace ObFontGen
             resources.ApplyResources(this.btnSave, "btnSave");
             this.btnSave.Name = "btnSave";
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.button3_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // label2
             // 
@@ -556,7 +556,7 @@ namespace ObFontGen
             this.chkOutline.Name = "chkOutline";
             this.flyBy.SetToolTip(this.chkOutline, resources.GetString("chkOutline.ToolTip"));
             this.chkOutline.UseVisualStyleBackColor = true;
-            this.chkOutline.CheckedChanged += new System.EventHandler(this.chkShadow_CheckedChanged);
+            this.chkOutline.CheckedChanged += new System.EventHandler(this.chkOutline_CheckedChanged);
             // 
             // cboFontSize
             // 

@@ -1294,7 +1294,7 @@ namespace ObFontGen
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1380,7 +1380,7 @@ namespace ObFontGen
             }
         }
 
-        private void chkShadow_CheckedChanged(object sender, EventArgs e)
+        private void chkOutline_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
