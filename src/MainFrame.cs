@@ -733,7 +733,7 @@ namespace ObFontGen
                     form.SetMeasurableCharacterRanges(new CharacterRange[] { new CharacterRange(0, 1) });
 
                     Point curPos = new Point(0, 0);
-                    Rectangle rxt = new Rectangle(0, 0, 0, 0);
+                    Rectangle baseRect = new Rectangle(0, 0, 0, 0);
 
                     for (int i = 0; i < NumChars; i++)
                     {
@@ -756,14 +756,14 @@ namespace ObFontGen
                         if (curPos.X + rect2.Right + padding > rect.Width)
                         {
                             curPos.X = 0;
-                            curPos.Y = rxt.Bottom + padding;
+                            curPos.Y = baseRect.Bottom + padding;
                         }
-                        rxt.Width = Math.Max(rxt.Width, curPos.X + s.Width);
-                        rxt.Height = Math.Max(rxt.Height, curPos.Y + s.Height);
+                        baseRect.Width = Math.Max(baseRect.Width, curPos.X + s.Width);
+                        baseRect.Height = Math.Max(baseRect.Height, curPos.Y + s.Height);
 
                         curPos.X += s.Width + padding;
                     }
-                    int area = rxt.Size.Height * rxt.Size.Width;
+                    int area = baseRect.Size.Height * baseRect.Size.Width;
                     double side = Math.Sqrt(area);
                     side *= 1.1F;
 
@@ -975,13 +975,13 @@ namespace ObFontGen
                         // after a wrap.
                         baseRect.Width = Math.Max(baseRect.Width, curPos.X + s.Width);
                         baseRect.Height = Math.Max(baseRect.Height, curPos.Y + s.Height);
-                        Rectangle tbt = new Rectangle(
+                        Rectangle charRect = new Rectangle(
                             (int)rect2.X,
                             (int)rect2.Y,
                             (int)rect2.Width,
                             (int)rect2.Height);
-                        tbt.Offset(curPos);
-                        obFont.FntChars[i].BaseRect = tbt;
+                        charRect.Offset(curPos);
+                        obFont.FntChars[i].BaseRect = charRect;
 
                         // Glyphs are separated by 3 pixels horizontally and vertically, which
                         // keeps neighbouring texture samples apart.
@@ -1785,34 +1785,34 @@ namespace ObFontGen
             }
 
             Settings d = Settings.Default;
-            Settings k = null;
+            Settings preset = null;
 
             ObSetting setting = null;
             if (Program.SettingsMap.TryGetValue(section, out setting))
             {
-                k = setting.Setting;
+                preset = setting.Setting;
             }
             else
             {
                 // A preset not yet in the map gets a new Settings object. It copies the default
                 // context plus a "Section" key and shares the default providers, so saving it
                 // writes to its own INI section.
-                SettingsContext q = new SettingsContext();
-                IDictionaryEnumerator m = d.Context.GetEnumerator();
-                while (m.MoveNext())
+                SettingsContext context = new SettingsContext();
+                IDictionaryEnumerator entry = d.Context.GetEnumerator();
+                while (entry.MoveNext())
                 {
-                    q[m.Key] = m.Value;
+                    context[entry.Key] = entry.Value;
                 }
                 
-                q["Section"] = section;
-                k = new Settings();
-                SettingsPropertyCollection l = (SettingsPropertyCollection)d.Properties.Clone();
-                k.Initialize(q, l, d.Providers);
+                context["Section"] = section;
+                preset = new Settings();
+                SettingsPropertyCollection presetProperties = (SettingsPropertyCollection)d.Properties.Clone();
+                preset.Initialize(context, presetProperties, d.Providers);
 
-                Program.SettingsMap.Add(new ObSetting(section, k));
+                Program.SettingsMap.Add(new ObSetting(section, preset));
             }
 
-            if (!k.Equals(d))
+            if (!preset.Equals(d))
             {
                 object[] index = new object[0];
                 PropertyInfo[] properties = typeof(Settings).GetProperties(
@@ -1833,7 +1833,7 @@ namespace ObFontGen
                     {
                         continue;
                     }
-                    info.SetValue(k, info.GetValue(d, index), index);
+                    info.SetValue(preset, info.GetValue(d, index), index);
                 }
             }
 
@@ -1841,8 +1841,8 @@ namespace ObFontGen
             {
                 // The section key is set again right before saving, so the provider writes this
                 // preset's section even if the context was changed.
-                k.Context["Section"] = section;
-                k.Save();
+                preset.Context["Section"] = section;
+                preset.Save();
             }
         }
 
@@ -1884,19 +1884,19 @@ namespace ObFontGen
             }
             else
             {
-                SettingsContext q = new SettingsContext();
-                IDictionaryEnumerator m = d.Context.GetEnumerator();
-                while (m.MoveNext())
+                SettingsContext context = new SettingsContext();
+                IDictionaryEnumerator entry = d.Context.GetEnumerator();
+                while (entry.MoveNext())
                 {
-                    q[m.Key] = m.Value;
+                    context[entry.Key] = entry.Value;
                 }
                 
-                q["Section"] = section;
-                Settings k = new Settings();
-                SettingsPropertyCollection l = (SettingsPropertyCollection)d.Properties.Clone();
-                k.Initialize(q, l, d.Providers);
+                context["Section"] = section;
+                Settings preset = new Settings();
+                SettingsPropertyCollection presetProperties = (SettingsPropertyCollection)d.Properties.Clone();
+                preset.Initialize(context, presetProperties, d.Providers);
 
-                Program.SettingsMap.Add(new ObSetting(section, k));
+                Program.SettingsMap.Add(new ObSetting(section, preset));
                 // An unknown section is created from the current values, so choosing a new name
                 // effectively copies the present settings.
                 CopyDefaultToSection(section, false);

@@ -48,16 +48,16 @@ namespace ObFontGen
 				{
 					continue;
 				}
-				SettingsContext q = new SettingsContext();
-				foreach (DictionaryEntry m in d.Context)
+				SettingsContext context = new SettingsContext();
+				foreach (DictionaryEntry entry in d.Context)
 				{
-					q[m.Key] = m.Value;
+					context[entry.Key] = entry.Value;
 				}
-				q["Section"] = section;
-				Settings k = new Settings();
-				k.Initialize(q, (SettingsPropertyCollection)d.Properties.Clone(), d.Providers);
-				k.Context["Section"] = section;
-				SettingsMap.Add(new ObSetting(section, k));
+				context["Section"] = section;
+				Settings preset = new Settings();
+				preset.Initialize(context, (SettingsPropertyCollection)d.Properties.Clone(), d.Providers);
+				preset.Context["Section"] = section;
+				SettingsMap.Add(new ObSetting(section, preset));
 			}
 		}
 	}
