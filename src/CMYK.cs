@@ -63,7 +63,7 @@ namespace ObFontGen
 		public static System.Drawing.Color CMYKtoARGB(CMYK cmyk)
 		{
 			// Scales each byte channel to 0..1. For example, 255 becomes 1.
-			return CMYKtoARGB((float)cmyk.C / (float)255, (float)cmyk.M / (float)255, (float)cmyk.Y / (float)255, (float)cmyk.K / (float)255);
+			return CMYKtoARGB(cmyk.C / 255f, cmyk.M / 255f, cmyk.Y / 255f, cmyk.K / 255f);
 		}
 	}
 }

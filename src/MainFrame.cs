@@ -489,7 +489,6 @@ namespace ObFontGen
                     string.Empty, // optional Type of edge
                     "_" + Math.Round(_myFont.SizeInPoints).ToString() //optional size
                 };
-                string fileName = _myFont.Name.Replace(' ', '_');
                 if (chkOutline.Checked)
                 {
                     tags[1] = "_Outline";
@@ -499,7 +498,7 @@ namespace ObFontGen
                     tags[1] = "_Shadowed";
                 }
 
-                fileName = string.Format(nameFormat, tags);
+                string fileName = string.Format(nameFormat, tags);
 
                 if (_overrideName.Length > 0)
                 {
@@ -604,10 +603,10 @@ namespace ObFontGen
             
             // FntChars stores texture coordinates as fractions of the texture size, so they are
             // scaled back to pixels here. For example, 0.25 on a 256 wide texture gives column 64.
-            int posX1 = (int)Math.Round((double)(_obFont.FntChars[pos].TopLeftX * _obFont.TexWidth));
-            int posX2 = (int)Math.Round((double)(_obFont.FntChars[pos].TopRightX * _obFont.TexWidth));
-            int posY1 = (int)Math.Round((double)(_obFont.FntChars[pos].TopLeftY * _obFont.TexHeight));
-            int posY2 = (int)Math.Round((double)(_obFont.FntChars[pos].BottomLeftY * _obFont.TexHeight));
+            int posX1 = (int)Math.Round(_obFont.FntChars[pos].TopLeftX * _obFont.TexWidth);
+            int posX2 = (int)Math.Round(_obFont.FntChars[pos].TopRightX * _obFont.TexWidth);
+            int posY1 = (int)Math.Round(_obFont.FntChars[pos].TopLeftY * _obFont.TexHeight);
+            int posY2 = (int)Math.Round(_obFont.FntChars[pos].BottomLeftY * _obFont.TexHeight);
 
             // Head and foot space and a glyph on the texture edge reach past the bitmap: the box is
             // marked as far as the bitmap goes.
@@ -715,11 +714,9 @@ namespace ObFontGen
                 Bitmap tb = new Bitmap(NumChars, NumChars);
 
                 int padding = 3;
-                int radius;
                 if (chkOutline.Checked)
                 {
-                    radius = (int)numRadius.Value;
-                    padding += radius * 2;
+                    padding += (int)numRadius.Value * 2;
                 }
                 else if (numDropShdw.Value > 0)
                 {
@@ -852,7 +849,7 @@ namespace ObFontGen
             g.Clear(backColor);
             // The font height written to the file is the rounded em size plus the user offset. For
             // example, 17.6 with an offset of -1.5 gives 18 - 1.5 = 16.5.
-            obFont.FntHeight = ((float)Math.Round((double)f.Size) + (float)numSizeOff.Value);
+            obFont.FntHeight = ((float)Math.Round(f.Size) + (float)numSizeOff.Value);
             obFont.TexWidth = rect.Width;
             obFont.TexHeight = rect.Height;
 
@@ -1042,13 +1039,13 @@ namespace ObFontGen
 
                 Rectangle rect2 = obFont.FntChars[i].BaseRect;
 
-                obFont.FntChars[i].TopLeftX = obFont.FntChars[i].BottomLeftX = (float)rect2.Left / (float)obFont.TexWidth;
+                obFont.FntChars[i].TopLeftX = obFont.FntChars[i].BottomLeftX = (float)rect2.Left / obFont.TexWidth;
                 // Head and foot spacing widen the sampled area above and below the glyph in
                 // texture space. For example, top 40 with head space 2 on a 256 texture gives 38 /
                 // 256 = 0.148.
-                obFont.FntChars[i].TopLeftY = obFont.FntChars[i].TopRightY = (float)(rect2.Top - hspace) / (float)obFont.TexHeight;
-                obFont.FntChars[i].TopRightX = obFont.FntChars[i].BottomRightX = (float)rect2.Right / (float)obFont.TexWidth;
-                obFont.FntChars[i].BottomLeftY = obFont.FntChars[i].BottomRightY = (float)(rect2.Bottom + fspace) / (float)obFont.TexHeight;
+                obFont.FntChars[i].TopLeftY = obFont.FntChars[i].TopRightY = (rect2.Top - hspace) / obFont.TexHeight;
+                obFont.FntChars[i].TopRightX = obFont.FntChars[i].BottomRightX = (float)rect2.Right / obFont.TexWidth;
+                obFont.FntChars[i].BottomLeftY = obFont.FntChars[i].BottomRightY = (rect2.Bottom + fspace) / obFont.TexHeight;
                 
                 // The width and height percentages scale only the on-screen size written to the
                 // file. The texture coordinates stay at the real pixel box.
@@ -1087,10 +1084,10 @@ namespace ObFontGen
 
             Rectangle rect2 = obFont.FntChars[i].BaseRect;
 
-            obFont.FntChars[i].TopLeftX = obFont.FntChars[i].BottomLeftX = (float)rect2.Left / (float)obFont.TexWidth;
-            obFont.FntChars[i].TopLeftY = obFont.FntChars[i].TopRightY = (float)(rect2.Top - hspace) / (float)obFont.TexHeight;
-            obFont.FntChars[i].TopRightX = obFont.FntChars[i].BottomRightX = (float)rect2.Right / (float)obFont.TexWidth;
-            obFont.FntChars[i].BottomLeftY = obFont.FntChars[i].BottomRightY = (float)(rect2.Bottom + fspace) / (float)obFont.TexHeight;
+            obFont.FntChars[i].TopLeftX = obFont.FntChars[i].BottomLeftX = (float)rect2.Left / obFont.TexWidth;
+            obFont.FntChars[i].TopLeftY = obFont.FntChars[i].TopRightY = (rect2.Top - hspace) / obFont.TexHeight;
+            obFont.FntChars[i].TopRightX = obFont.FntChars[i].BottomRightX = (float)rect2.Right / obFont.TexWidth;
+            obFont.FntChars[i].BottomLeftY = obFont.FntChars[i].BottomRightY = (rect2.Bottom + fspace) / obFont.TexHeight;
 
             obFont.FntChars[i].Width = rect2.Width * ws;
             obFont.FntChars[i].Height = rect2.Height * hs;
@@ -1861,8 +1858,7 @@ namespace ObFontGen
                 {
                     return;
                 }
-                object[] index;
-                index = new object[0];
+                object[] index = new object[0];
                 PropertyInfo[] properties = typeof(Settings).GetProperties(
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.GetProperty | BindingFlags.SetProperty);
                 foreach (PropertyInfo info in properties)
@@ -1933,7 +1929,7 @@ namespace ObFontGen
         {
             // This writes straight into the last rendered ObFont without a re-render, because the
             // font height does not change the texture.
-            _obFont.FntHeight = ((float)Math.Round((double)MyFont.Size) + (float)numSizeOff.Value);
+            _obFont.FntHeight = ((float)Math.Round(MyFont.Size) + (float)numSizeOff.Value);
         }
         #endregion
 

@@ -35,7 +35,7 @@ namespace ObFontGen
                     IMAGE_DOS_HEADER dos = (IMAGE_DOS_HEADER)obj;
                     // Only a file with the DOS signature has an e_lfanew that points to the NT
                     // headers.
-                    if (dos.e_magic == 0x5A4D)
+                    if (dos.e_magic == (ushort)IMAGE_SIGNATURE.DOS)
                     {
                         //Adjust position
                         int PeHeader = (int)dos.e_lfanew - Length;
@@ -58,7 +58,7 @@ namespace ObFontGen
                         if (ntHeader.Signature == 0x00004550)
                         {
                             // TimeDateStamp counts seconds since 1970-01-01 UTC.
-                            return TimeZone.CurrentTimeZone.ToLocalTime((new DateTime(1970, 1, 1, 0, 0, 0, 0)).AddSeconds((double)ntHeader.FileHeader.TimeDateStamp));
+                            return TimeZone.CurrentTimeZone.ToLocalTime((new DateTime(1970, 1, 1, 0, 0, 0, 0)).AddSeconds(ntHeader.FileHeader.TimeDateStamp));
                         }
                     }
                 }

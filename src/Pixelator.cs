@@ -129,7 +129,7 @@ namespace ObFontGen
         public override string ToString()
         {
             // ToString returns the description because a combo box shows an item's ToString text.
-            return Description.ToString();
+            return Description;
         }
     }
     class EnumComboList<T>
