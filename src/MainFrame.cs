@@ -41,7 +41,7 @@ namespace ObFontGen
         private string _lastSettingText = string.Empty;
         private System.Version _obVersion = new System.Version(1, 0, 228, 0);
 
-        public const int NumChars = 256;
+        public const int NumChars = ObFont.NumChars;
 
         private string _theChars;
 
