@@ -1794,19 +1794,7 @@ namespace ObFontGen
                 // A preset not yet in the map gets a new Settings object. It copies the default
                 // context plus a "Section" key and shares the default providers, so saving it
                 // writes to its own INI section.
-                SettingsContext context = new SettingsContext();
-                IDictionaryEnumerator entry = d.Context.GetEnumerator();
-                while (entry.MoveNext())
-                {
-                    context[entry.Key] = entry.Value;
-                }
-                
-                context["Section"] = section;
-                preset = new Settings();
-                SettingsPropertyCollection presetProperties = (SettingsPropertyCollection)d.Properties.Clone();
-                preset.Initialize(context, presetProperties, d.Providers);
-
-                Program.SettingsMap.Add(new ObSetting(section, preset));
+                preset = Program.AddPreset(section);
             }
 
             if (!preset.Equals(d))
@@ -1880,19 +1868,7 @@ namespace ObFontGen
             }
             else
             {
-                SettingsContext context = new SettingsContext();
-                IDictionaryEnumerator entry = d.Context.GetEnumerator();
-                while (entry.MoveNext())
-                {
-                    context[entry.Key] = entry.Value;
-                }
-                
-                context["Section"] = section;
-                Settings preset = new Settings();
-                SettingsPropertyCollection presetProperties = (SettingsPropertyCollection)d.Properties.Clone();
-                preset.Initialize(context, presetProperties, d.Providers);
-
-                Program.SettingsMap.Add(new ObSetting(section, preset));
+                Program.AddPreset(section);
                 // An unknown section is created from the current values, so choosing a new name
                 // effectively copies the present settings.
                 CopyDefaultToSection(section, false);

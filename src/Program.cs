@@ -40,25 +40,35 @@ namespace ObFontGen
 		/// </summary>
 		internal static void LoadSettingsMap()
 		{
-			Settings d = Settings.Default;
-			SettingsMap.Add(new ObSetting("System", d));
+			SettingsMap.Add(new ObSetting("System", Settings.Default));
 			foreach (string section in INIWrapper.GetINISectionNames(IniProvider.IniFileName))
 			{
 				if (section == "System" || section == "AppSettings" || SettingsMap.ContainsKey(section))
 				{
 					continue;
 				}
-				SettingsContext context = new SettingsContext();
-				foreach (DictionaryEntry entry in d.Context)
-				{
-					context[entry.Key] = entry.Value;
-				}
-				context["Section"] = section;
-				Settings preset = new Settings();
-				preset.Initialize(context, (SettingsPropertyCollection)d.Properties.Clone(), d.Providers);
-				preset.Context["Section"] = section;
-				SettingsMap.Add(new ObSetting(section, preset));
+				AddPreset(section);
 			}
+		}
+
+		/// <summary>
+		/// Adds a preset for the section to SettingsMap: a Settings object with a copy of the live
+		/// settings' context, properties and providers, reading and saving that INI section.
+		/// </summary>
+		internal static Settings AddPreset(string section)
+		{
+			Settings d = Settings.Default;
+			SettingsContext context = new SettingsContext();
+			foreach (DictionaryEntry entry in d.Context)
+			{
+				context[entry.Key] = entry.Value;
+			}
+			context["Section"] = section;
+			Settings preset = new Settings();
+			preset.Initialize(context, (SettingsPropertyCollection)d.Properties.Clone(), d.Providers);
+			preset.Context["Section"] = section;
+			SettingsMap.Add(new ObSetting(section, preset));
+			return preset;
 		}
 	}
 }
