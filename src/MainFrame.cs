@@ -711,7 +711,6 @@ namespace ObFontGen
                 // Only the overall box of the packed glyphs is used.
                 Rectangle rect = new Rectangle(0, 0, NumChars, NumChars);
                 RectangleF rectf = new RectangleF(0, 0, 256, 256);
-                Bitmap tb = new Bitmap(NumChars, NumChars);
 
                 int padding = 3;
                 if (chkOutline.Checked)
@@ -770,7 +769,6 @@ namespace ObFontGen
                     // 10%, ceiling 209, then 20.9, which truncates to 20, giving 200.
                     int newSide = (int)(Math.Ceiling(side) / 10) * 10;
 
-                    tb.Dispose();
                     return new Size(newSide, newSide);
                 }
             }
