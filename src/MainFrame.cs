@@ -1714,16 +1714,12 @@ namespace ObFontGen
                 bool hold = _holdUpdates;
                 _holdUpdates = true;
                 string currentSetting =  cboSettings.Text;
-                // This branch cannot be reached with equal texts because of the return above, so
-                // leaving the combo box always loads the typed preset, once the settings being
-                // left are stored into their preset.
-                if (currentSetting == _lastSettingText)
+                // The settings being left are stored into their preset. The texts cannot be equal
+                // here because of the return above, so leaving the combo box always loads the
+                // typed preset.
+                this.CopyDefaultToSection(_lastSettingText, false);
+                if (currentSetting != _lastSettingText)
                 {
-                    this.CopyDefaultToSection(_lastSettingText, false);
-                }
-                else
-                {
-                    this.CopyDefaultToSection(_lastSettingText, false);
                     this.CopySectionToDefault(currentSetting);
                 }
 
